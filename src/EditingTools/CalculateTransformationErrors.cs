@@ -17,9 +17,8 @@ public class CalculateTransformationErrors : ESRI.ArcGIS.Geoprocessor.IGPProcess
   #region class constructor
   public CalculateTransformationErrors()
   {
-
-	  m_gpParameters = new object[4];
-		  m_ToolboxDirectory = ResolveDirectory();
+    m_gpParameters = new object[4];
+    m_ToolboxDirectory = ResolveDirectory();
   }
 
   public CalculateTransformationErrors(object in_link_features, object out_link_table)
